@@ -5,8 +5,9 @@ namespace ConfiguratorELVABEX
 {
     public partial class MainForm : Form
     {
-        // Карта регистров модуля. Слоты каждого массива: [0] - номер регистра в нотации 4xxxx,
-        // [1] - число регистров, [2] - адрес регистра в запросе Modbus (номер - 40001).
+        // The register map of the channel module, all holding registers. Slots of each array:
+        // [0] the register number in 4xxxx notation, [1] the number of registers, [2] the address
+        // sent in the Modbus request (the number less 40001).
         public ushort[] RegAddr_TekACP = { 40001, 1, 0 };
         public ushort[] RegAddr_SettingModule = { 40002, 1, 1 };
         public ushort[] RegAddr_Porog1 = { 40003, 1, 2 };
