@@ -119,16 +119,6 @@ namespace ConfiguratorELVABEX
         /// </summary>
         public void WriteConfiguration(byte i)
         {
-            
-            SetProgress(0);
-
-            AddLog("Старт записи конфигурации");
-            AddLog("с " +  startAddressBox.Value.ToString() + " по " + stopAddressBox.Value.ToString() + " Modbus адреса");
-            // Addresses 1 to 247 give a maximum of 247.
-            Invoke(new Action(() => { progressBar1.Maximum = Convert.ToInt32(stopAddressBox.Value - startAddressBox.Value) + 1; }));
-
-            int calc = 0;
-
             try
             {
                 // The port is opened for each address. Reading the COM port and baud rate boxes of
@@ -175,12 +165,10 @@ namespace ConfiguratorELVABEX
                 AddLog(i.ToString() + ": не удалось записать");
                 SetProgress(++calc);
             }  
-            
-
-                            
-            
-            AddLog("Запись конфигураций завершена");
         }
+
+        // Addresses done in the current run, the value of the progress bar.
+        private int calc = 0;
 
         
 
@@ -566,6 +554,15 @@ namespace ConfiguratorELVABEX
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
+            SetProgress(0);
+
+            AddLog("Старт записи конфигурации");
+            AddLog("с " +  startAddressBox.Value.ToString() + " по " + stopAddressBox.Value.ToString() + " Modbus адреса");
+            // Addresses 1 to 247 give a maximum of 247.
+            Invoke(new Action(() => { progressBar1.Maximum = Convert.ToInt32(stopAddressBox.Value - startAddressBox.Value) + 1; }));
+
+            calc = 0;
+
             // The comparison is done in int and the designer caps the stop address at 247, so i
             // never wraps past 255. If start is above stop, nothing runs.
             for (byte i = Convert.ToByte(startAddressBox.Value); i < Convert.ToByte(stopAddressBox.Value) + 1; i++)
@@ -582,6 +579,8 @@ namespace ConfiguratorELVABEX
                 }
 
             }
+
+            AddLog("Запись конфигураций завершена");
         }
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
