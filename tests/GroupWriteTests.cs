@@ -7,7 +7,7 @@ using static ConfiguratorELVABEX.Tests.GroupConfigTests;
 namespace ConfiguratorELVABEX.Tests
 {
     // "Записать" against the device stand-in, which serves addresses 1, 2 and 3.
-    public class GroupWriteTests
+    public class GroupWriteTests : IDisposable
     {
         readonly ConnectForm connect = new ConnectForm(new MainForm());
         readonly GroupConfig form;
@@ -21,6 +21,11 @@ namespace ConfiguratorELVABEX.Tests
             form = new GroupConfig(connect);
             form.Show();
             button = Get<Button>(form, "writeConfigButton");
+        }
+
+        public void Dispose()
+        {
+            connect.mb.Close();
         }
 
         string[] Log()
@@ -50,8 +55,8 @@ namespace ConfiguratorELVABEX.Tests
             Pump(done);
         }
 
-        // Runs the form's messages until done holds. The pause keeps the garbage collector, whose
-        // signals restart the serial read's time-out, from running all the time.
+        // Runs the form's messages until done holds. Without the pause, the worker's serial read
+        // was seen never to time out under Mono.
         static void Pump(Func<bool> done)
         {
             DateTime deadline = DateTime.Now.AddSeconds(30);
