@@ -62,7 +62,7 @@ namespace ConfiguratorELVABEX
             IEnumerable<ushort[]> targets = broadcast ? registers.Values.ToArray() : new[] { registers[address] };
             head += "адрес " + address + ", функция " + f[1] + ": ";
 
-            int start = f.Length > 3 ? f[2] << 8 | f[3] : 0;
+            int start = f[2] << 8 | f[3];
             int count = f.Length > 5 ? f[4] << 8 | f[5] : 0;
             List<byte> reply = new List<byte> { address, f[1] };
 
@@ -70,10 +70,10 @@ namespace ConfiguratorELVABEX
             {
                 case 3:
                 case 4:
-                    ushort[] values = registers.ContainsKey(address) ? registers[address] : new ushort[65536];
-                    Console.WriteLine(head + "чтение " + count + " с регистра " + start + " = " + string.Join(" ", values.Skip(start).Take(count)));
+                    ushort[] values = targets.First().Skip(start).Take(count).ToArray();
+                    Console.WriteLine(head + "чтение " + count + " с регистра " + start + " = " + string.Join(" ", values));
                     reply.Add((byte)(2 * count));
-                    foreach (ushort value in values.Skip(start).Take(count))
+                    foreach (ushort value in values)
                     {
                         reply.Add((byte)(value >> 8));
                         reply.Add((byte)value);
@@ -115,14 +115,14 @@ namespace ConfiguratorELVABEX
 
                 case 0x5C:
                     Console.WriteLine(head + "перезапуск");
-                    break;
+                    return;
 
                 default:
                     Console.WriteLine(head + "функция не поддерживается");
                     return;
             }
 
-            if (broadcast || f[1] == 0x5C)
+            if (broadcast)
                 return;
             ushort crc = Crc(reply.ToArray(), reply.Count);
             reply.Add((byte)crc);
