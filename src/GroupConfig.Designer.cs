@@ -604,6 +604,11 @@ namespace ConfiguratorELVABEX
             // startAddressBox
             // 
             this.startAddressBox.Location = new System.Drawing.Point(28, 23);
+            this.startAddressBox.Maximum = new decimal(new int[] {
+            247,
+            0,
+            0,
+            0});
             this.startAddressBox.Name = "startAddressBox";
             this.startAddressBox.Size = new System.Drawing.Size(120, 20);
             this.startAddressBox.TabIndex = 1;

@@ -373,6 +373,7 @@ namespace ConfiguratorELVABEX
                     modbusStatus = "Ошибка при записи события: " + err.Message + " | пакет";
                     for (int i = 0; i < message.Length; i++)
                         modbusStatus += ":" + message[i].ToString() + ":";
+                    return;
                 }
                 if (address != 0 && address != 255)
                 {

@@ -93,6 +93,10 @@ namespace ConfiguratorELVABEX.Tests
             Fill(form, "12.5", "20", "1", "2", "", "50", "3", "1.5", "60");
             Write(3, 3, () => button.Text == "Записать");
             Assert.Contains("3: не удалось записать", Log());
+
+            // The range may start above 100, up to 247.
+            Write(150, 150, () => button.Text == "Записать");
+            Assert.Contains("150: отсутствует", Log());
         }
 
         [Fact]
