@@ -174,7 +174,7 @@ namespace ConfiguratorELVABEX
                 message[7 + 2 * i] = (byte)(values[i] >> 8);
                 message[8 + 2 * i] = (byte)(values[i]);
             }
-            BuildMessage(address, (byte)16, start, registers, ref message);
+            BuildMessage(address, 16, start, registers, ref message);
 
             //*** SEND FAST WRITE ***
             try
@@ -238,7 +238,7 @@ namespace ConfiguratorELVABEX
                     message[6 + 2 * i] = (byte)(values[i] >> 8);
                     message[7 + 2 * i] = (byte)(values[i]);
                 }
-                BuildMessage(address, (byte)16, start, registers, ref message);
+                BuildMessage(address, 16, start, registers, ref message);
 
                 //*** SEND FAST WRITE ***
                 try
@@ -294,14 +294,14 @@ namespace ConfiguratorELVABEX
                 _port.DiscardInBuffer();
                 byte[] dataToSend = new byte[] {address, 6, addrRegistrer1, addrRegistrer2, registers1, registers2};
                 ushort CRCFull = ModRTU_CRC(dataToSend, dataToSend.Length);
-                // Despite its name, this holds the CRC low byte, which Modbus RTU sends first. For
-                // a CRC of 0x1234 the frame ends 0x34, 0x12.
-                byte CRCHigh = (byte)CRCFull;
+                // The CRC low byte, which Modbus RTU sends first. For a CRC of 0x1234 the frame
+                // ends 0x34, 0x12.
+                byte CRCLow = (byte)CRCFull;
                 // CRCFull >> 8 is promoted to int, so BitConverter returns four little-endian
                 // bytes and element 0 is the CRC high byte. It goes last on the wire, after the
                 // low byte.
-                byte[] CRCLown = BitConverter.GetBytes(CRCFull >> 8);// инвертированный порядок байт
-                byte[] outcomeBytes = new byte[] {address, 6, addrRegistrer1, addrRegistrer2, registers1, registers2, CRCHigh, CRCLown[0] };
+                byte[] CRCHigh = BitConverter.GetBytes(CRCFull >> 8);// инвертированный порядок байт
+                byte[] outcomeBytes = new byte[] {address, 6, addrRegistrer1, addrRegistrer2, registers1, registers2, CRCLow, CRCHigh[0] };
                 // Write errors are swallowed here, so a failed send shows up only as the empty
                 // result after the wait.
                 try
@@ -314,9 +314,9 @@ namespace ConfiguratorELVABEX
 
                 // 3,000,000 ticks at 100 ns each is a 300 ms wait for the reply. If nothing
                 // arrives in time, the empty array from above is returned.
-                long dTicksStart = 3000000;
-                long dTicksCurTime = DateTime.Now.Ticks;
-                while (DateTime.Now.Ticks - dTicksCurTime < dTicksStart)
+                long dTicksWait = 3000000;
+                long dTicksStart = DateTime.Now.Ticks;
+                while (DateTime.Now.Ticks - dTicksStart < dTicksWait)
                 {
 
                     // The wait ends once countReg bytes are buffered, but the read then asks for 8
@@ -357,7 +357,7 @@ namespace ConfiguratorELVABEX
                 message[4] = lo;
                 message[5] = hi;
 
-                Build1Message(address, (byte)6, start, ref message);
+                Build1Message(address, 6, start, ref message);
 
                 //*** SEND FAST WRITE ***
                 try
@@ -416,7 +416,7 @@ namespace ConfiguratorELVABEX
                 message[4] = (byte)(value >> 8);
                 message[5] = (byte)value;
 
-                Build1Message(address, (byte)6, start, ref message);
+                Build1Message(address, 6, start, ref message);
 
                 //*** SEND FAST WRITE ***
                 try
@@ -471,9 +471,9 @@ namespace ConfiguratorELVABEX
                 _port.DiscardInBuffer();
                 byte[] dataToSend = new byte[] {address, func3or4, start1, start2, registers1, registers2};
                 ushort CRCFull = ModRTU_CRC(dataToSend,dataToSend.Length);
-                byte CRCHigh = (byte) CRCFull;
-                byte[] CRCLown = BitConverter.GetBytes(CRCFull >> 8);// инвертированный порядок байт
-                byte[] outcomeBytes = new byte[] {address, func3or4, start1, start2, registers1, registers2, CRCHigh, CRCLown[0]};
+                byte CRCLow = (byte) CRCFull;
+                byte[] CRCHigh = BitConverter.GetBytes(CRCFull >> 8);// инвертированный порядок байт
+                byte[] outcomeBytes = new byte[] {address, func3or4, start1, start2, registers1, registers2, CRCLow, CRCHigh[0]};
                  try
                 {                 
                     _port.Write(outcomeBytes, 0, outcomeBytes.Length);
@@ -573,7 +573,7 @@ namespace ConfiguratorELVABEX
             sp.DiscardOutBuffer();
 
             temp[0] = adress;
-            temp[1] = (byte)43;
+            temp[1] = 43;
             temp[2] = type_interface;
             temp[3] = id_category;
             temp[4] = id_string;
@@ -616,7 +616,7 @@ namespace ConfiguratorELVABEX
             sp.DiscardInBuffer();
             // These bytes are sent as they are, with no CRC added and no reply read. The port is
             // not checked, so a closed port throws from Write.
-            byte[] data = new byte[] { (byte)00, (byte)92, (byte)01, (byte)137 };
+            byte[] data = new byte[] { 0, 92, 1, 137 };
             sp.Write(data, 0, data.Length);            // для 300 v2 полный сброс                    
             // The board gets a second after the reset before the next command can go out.
             Thread.Sleep(1000);
@@ -632,7 +632,6 @@ namespace ConfiguratorELVABEX
             //This allows messages to be changed and resent
             //CRC is calculated against the pure message
             ushort CRCFull = 0xFFFF;
-            byte CRCHigh = 0xFF, CRCLow = 0xFF;
             char CRCLSB;
 
             // The last two bytes are skipped because they are the slots for the CRC itself.
@@ -655,8 +654,8 @@ namespace ConfiguratorELVABEX
             }
             // The low byte goes to CRC[0] and the high byte to CRC[1], matching the RTU order in
             // which the low byte is sent first.
-            CRC[1] = CRCHigh = (byte)((CRCFull >> 8) & 0xFF);
-            CRC[0] = CRCLow = (byte)(CRCFull & 0xFF);
+            CRC[1] = (byte)((CRCFull >> 8) & 0xFF);
+            CRC[0] = (byte)(CRCFull & 0xFF);
         }
 
         //Считает crc16
@@ -668,7 +667,7 @@ namespace ConfiguratorELVABEX
 
             for (int pos = 0; pos < len; pos++)
             {
-                crc ^= (ushort)buf[pos]; // 1. У первого байта из пакета производится операция XOR с младшим байтом(!) crc.
+                crc ^= buf[pos]; // 1. У первого байта из пакета производится операция XOR с младшим байтом(!) crc.
 
                 for (int i = 8; i != 0; i--)
                 { // 2. Цикл проверки и сдвигов.
