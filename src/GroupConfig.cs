@@ -69,46 +69,44 @@ namespace ConfiguratorELVABEX
         }
 
         #region GroupConfigWriter
-        public void WriteLimits(byte mb)
+        public void WriteLimits(byte address)
         {
-            target_form.mb.write1reg(mb, target_form.mainForm.RegAddr_Porog1[2], limit1, "Порог 1");
-            target_form.mb.write1reg(mb, target_form.mainForm.RegAddr_Porog2[2], limit2, "Порог 2");
+            target_form.mb.write1reg(address, target_form.mainForm.RegAddr_Porog1[2], limit1, "Порог 1");
+            target_form.mb.write1reg(address, target_form.mainForm.RegAddr_Porog2[2], limit2, "Порог 2");
         }
 
         /// <summary>
         /// Both hysteresis values go to one register address as two bytes. The (byte) casts keep
         /// only the low 8 bits, so 300 goes out as 44.
         /// </summary>
-        public void WriteHysterezis(byte mb)
+        public void WriteHysterezis(byte address)
         {
-            target_form.mb.writefunction(mb, target_form.mainForm.RegAddr_Hyst[2], (byte)hyst2, (byte)hyst1, "Гистерезисы");
+            target_form.mb.writefunction(address, target_form.mainForm.RegAddr_Hyst[2], (byte)hyst2, (byte)hyst1, "Гистерезисы");
         }
 
-        public void WritePing(byte mb)
+        public void WritePing(byte address)
         {
-            target_form.mb.writefunction(mb, target_form.mainForm.RegAddr_Ping[2], (byte)ping2, (byte)ping1, "Задержки срабатывания порогов");
-            target_form.mb.write1reg(mb, target_form.mainForm.RegAddr_Reset[2], time, "Время автоматического сброса аварии");
+            target_form.mb.writefunction(address, target_form.mainForm.RegAddr_Ping[2], (byte)ping2, (byte)ping1, "Задержки срабатывания порогов");
+            target_form.mb.write1reg(address, target_form.mainForm.RegAddr_Reset[2], time, "Время автоматического сброса аварии");
         }
 
-        public void WriteValues(byte mb)
+        public void WriteValues(byte address)
         {
-            target_form.mb.write1reg(mb, target_form.mainForm.RegAddr_NizDiap[2], startValue, "Начальное значение величины");
-            target_form.mb.write1reg(mb, target_form.mainForm.RegAddr_VerhDiap[2], stopValue, "Конечное значение величины");
+            target_form.mb.write1reg(address, target_form.mainForm.RegAddr_NizDiap[2], startValue, "Начальное значение величины");
+            target_form.mb.write1reg(address, target_form.mainForm.RegAddr_VerhDiap[2], stopValue, "Конечное значение величины");
 
         }
 
-        public void WriteChannelSettings(byte mb)
+        public void WriteChannelSettings(byte address)
         {
-            target_form.mb.write1reg(mb, target_form.mainForm.RegAddr_SettingModule[2], ChannelData, "Настройки модуля");
+            target_form.mb.write1reg(address, target_form.mainForm.RegAddr_SettingModule[2], ChannelData, "Настройки модуля");
         }
         #endregion
 
-        public bool TestConnection(byte mb)
+        public bool TestConnection(byte address)
         {
-            bool ok;
             short[] rx = new short[10];
-            ok = target_form.mb.SendFc3(mb, target_form.mainForm.RegAddr_TekACP[2], 1, ref rx, 3, "АЦП");
-            return ok;
+            return target_form.mb.SendFc3(address, target_form.mainForm.RegAddr_TekACP[2], 1, ref rx, 3, "АЦП");
         }
 
         /// <summary>
@@ -117,7 +115,7 @@ namespace ConfiguratorELVABEX
         /// field, comes back through Invoke and lands in the catch, so that address is logged as
         /// failed and the loop moves to the next one.
         /// </summary>
-        public void WriteConfiguration(byte i)
+        public void WriteConfiguration(byte address)
         {
             try
             {
@@ -126,7 +124,7 @@ namespace ConfiguratorELVABEX
                 Invoke(new Action(() => { target_form.mb.Open(target_form.ComPortBox.Text, Convert.ToInt32(target_form.BaudRateBox.Text), Parity.None, StopBits.One); }));
                 // Only an address that answers a one-register read gets written; the others are
                 // logged as absent.
-                if (TestConnection(i))
+                if (TestConnection(address))
                 { 
                     float discr_coef = 0;
 
@@ -134,35 +132,35 @@ namespace ConfiguratorELVABEX
 
 
                     Invoke(new Action(() => { this.GetLimits(); }));
-                    WriteLimits(i);
+                    WriteLimits(address);
 
                     Invoke(new Action(() => { this.GetHysterezis(); }));
-                    this.WriteHysterezis(i);
+                    this.WriteHysterezis(address);
 
                     this.Invoke(new Action(() => { this.GetPing(); }));
-                    this.WritePing(i);
+                    this.WritePing(address);
 
                     this.Invoke(new Action(() => { this.GetValues(); }));
-                    this.WriteValues(i);
+                    this.WriteValues(address);
 
                     this.Invoke(new Action(() => { this.GetChannelSettings(); }));
-                    this.WriteChannelSettings(i);
+                    this.WriteChannelSettings(address);
 
 
                     target_form.mb.Close();
                     SetProgress(++calc);
-                    AddLog(i.ToString() + ": успешно записан");
+                    AddLog(address.ToString() + ": успешно записан");
                 }
                 else
                 {
-                    AddLog(i.ToString() + ": отсутствует");
+                    AddLog(address.ToString() + ": отсутствует");
                     SetProgress(++calc);
                 }
 
             }
             catch
             {
-                AddLog(i.ToString() + ": не удалось записать");
+                AddLog(address.ToString() + ": не удалось записать");
                 SetProgress(++calc);
             }  
         }
@@ -488,8 +486,7 @@ namespace ConfiguratorELVABEX
 
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                string Save = saveFileDialog1.FileName;
-                System.IO.File.WriteAllText(Save, this.GetConfigString());
+                System.IO.File.WriteAllText(saveFileDialog1.FileName, this.GetConfigString());
             }
         }
 
@@ -497,9 +494,7 @@ namespace ConfiguratorELVABEX
         {            
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                string Open = openFileDialog1.FileName;
-
-                LoadConfig(System.IO.File.ReadAllText(Open));
+                LoadConfig(System.IO.File.ReadAllText(openFileDialog1.FileName));
             }
         }
         #endregion
